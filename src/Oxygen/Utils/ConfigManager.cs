@@ -10,7 +10,7 @@ namespace Oxygen.Utils
         public static void Load<T>(string file, out T config) where T : new()
         {
             var path = Path.Combine(MTFO.Managers.ConfigManager.CustomPath,(file + ".json"));
-            if (PathUtil.CheckCustomFile(file + ".json", out var unusedFullPath))
+            if (PathUtil.CheckCustomFile(file + ".json", out _))
             {
                 string jsonContent = File.ReadAllText(path);
                 config = JsonSerializer.Deserialize<T>(jsonContent, s_SerializerOptions);
